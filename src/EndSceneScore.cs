@@ -1,0 +1,4 @@
+public class EndSceneScore {
+
+	public static int pointsStored;
+}

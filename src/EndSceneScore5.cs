@@ -1,0 +1,4 @@
+public class EndSceneScore5 {
+
+	public static int pointsStored5;
+}
