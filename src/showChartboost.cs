@@ -19,7 +19,7 @@ public class showChartboost : MonoBehaviour {
 			HZInterstitialAd.show("default");
 		}
 		if(adCount == 4){
-			Chartboost.CBBinding.showInterstitial((string)null);
+			Chartboost.CBBinding.showInterstitial(null);
 			adCount = 0;
 		}
 	}
